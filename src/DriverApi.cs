@@ -26,7 +26,7 @@ namespace EditDriver
 		private static readonly string[] DevNamesBit = {"I","O","F","RDX","DB","T","C"};
 		private static readonly ushort[] DevCodes = {128,129,130,1,0,96,97};
 		private const int FLAT_COUNT = 3;	// I, O and F: one flat number, word * 16 + bit
-		private const int BIT_INDEX = 3;	// RDW / RDX
+		private const int RDW_RDX_INDEX = 3;	// RDW / RDX
 		private const int DB_INDEX = 4;
 		private Hashtable m_Settings = new Hashtable();
 		#endregion
@@ -84,9 +84,8 @@ namespace EditDriver
 					strRest = strRest.Substring(iPrefix + 2);
 				}
 
-				if(bBit && ((iIndex == BIT_INDEX) || (iIndex == DB_INDEX)))
+				if(HasBitNumber(iIndex, bBit))
 				{
-					// RDX and DB bits: address "." bit
 					int iDot = strRest.IndexOf('.');
 					bOk = (iDot >= 0) && ParseNumber(strRest.Substring(0, iDot), MAX_NUMBER, out uAddress) && ParseNumber(strRest.Substring(iDot + 1), MAX_BIT, out uBit);
 				}
@@ -134,7 +133,7 @@ namespace EditDriver
 			{
 				strNumber = ((ausTemp[2]*16)+iBit).ToString("00000");
 			}
-			else if(bBit && ((iIndex == BIT_INDEX) || (iIndex == DB_INDEX)))
+			else if(HasBitNumber(iIndex, bBit))
 			{
 				strNumber += "." + iBit.ToString("00");
 			}
@@ -158,8 +157,15 @@ namespace EditDriver
 			{
 				return ERROR;
 			}
-			pabyDev = MakeDeviceItem(0, DevCodes[(byKind == 0) ? BIT_INDEX : 0], 0, 0);
+			pabyDev = MakeDeviceItem(0, DevCodes[(byKind == 0) ? RDW_RDX_INDEX : 0], 0, 0);
 			return 0;
+		}
+
+		/// 機　　能：RDX and DB in the bit table write address "." bit; the other names have no bit
+		/// 　　　　　 part, or fold it into the flat number (I, O, F)
+		private static bool HasBitNumber(int iIndex, bool bBit)
+		{
+			return bBit && ((iIndex == RDW_RDX_INDEX) || (iIndex == DB_INDEX));
 		}
 
 		/// 機　　能：4 ワードをリトルエンディアンのデバイスアイテムにする
