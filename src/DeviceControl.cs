@@ -134,7 +134,7 @@ namespace ComSystem.Drivers.SAIA_ETH
 			this.ComboDeviceType.TabIndex = ((int)(resources.GetObject("ComboDeviceType.TabIndex")));
 			this.ComboDeviceType.Text = resources.GetString("ComboDeviceType.Text");
 			this.ComboDeviceType.Visible = ((bool)(resources.GetObject("ComboDeviceType.Visible")));
-			this.ComboDeviceType.SelectedIndexChanged += new System.EventHandler(this.DeviceControl_Changed);
+			this.ComboDeviceType.SelectedIndexChanged += new System.EventHandler(this.ComboDeviceType_SelectedIndexChanged);
 			// 
 			// EditAddress
 			// 
@@ -900,7 +900,7 @@ namespace ComSystem.Drivers.SAIA_ETH
 			return uint.MaxValue;
 		}
 
-		private void DeviceControl_Changed(object sender, System.EventArgs e)
+		private void ComboDeviceType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if(this.EditDBNum.Enabled)
 			{
