@@ -620,21 +620,21 @@ namespace ComSystem.Drivers.SAIA_ETH
 				// to the field that is actually out of range.
 				if(this.ComboDeviceType.Text == "DB")
 				{
-					int tmp;
+					int iDBNum;
 					try
 					{
-						tmp = Convert.ToInt32(this.EditDBNum.Text);
+						iDBNum = Convert.ToInt32(this.EditDBNum.Text);
 					}
 					catch(Exception)
 					{
 						// -1 marks a number that could not be parsed. It falls below MIN_DB_NO, so
 						// it takes the same rejection path as an out-of-range value.
-						tmp = -1;
+						iDBNum = -1;
 					}
 
 					// The int is compared with uint constants, so both are widened to long. The -1
 					// is therefore not wrapped, and the valid range is 0..65535.
-					if((tmp < MIN_DB_NO)||(tmp > MAX_DB_NO))
+					if((iDBNum < MIN_DB_NO)||(iDBNum > MAX_DB_NO))
 					{
 						this.EditDBNum.SelectAll();
 						this.EditDBNum.Focus();
@@ -813,7 +813,7 @@ namespace ComSystem.Drivers.SAIA_ETH
 			}
 			else
 			{
-				ushort[] ausTemp = new ushort[4];
+				ushort[] ausWords = new ushort[4];
 				byte i;
 
 				strAddress = (string)m_api["dev,address"];
@@ -824,23 +824,23 @@ namespace ComSystem.Drivers.SAIA_ETH
 					//戻り値を必ずチェックしているため戻り値の代入なし
 					this.m_api.DeviceItemToString(usModel, pabyDev, out strAddress, bBit);
 
-					for(i=0; i<ausTemp.GetLength(0); i++)
+					for(i=0; i<ausWords.GetLength(0); i++)
 					{
 						// The device item is read as four little-endian 16-bit words. Word 1 is
 						// the type code, word 2 the address, word 3 the DB number, and the low 6
 						// bits of word 0 the bit number.
-						ausTemp[i] = pabyDev[i*2];
-						ausTemp[i] |= (ushort)(pabyDev[i*2+1] << 8);
+						ausWords[i] = pabyDev[i*2];
+						ausWords[i] |= (ushort)(pabyDev[i*2+1] << 8);
 					}
 
 					string strDevName;
 					if(!bBit)
 					{
-						strDevName = (string)this.m_Tbl[ausTemp[1]];
+						strDevName = (string)this.m_Tbl[ausWords[1]];
 					}
 					else
 					{
-						strDevName = (string)this.m_TblBit[ausTemp[1]];
+						strDevName = (string)this.m_TblBit[ausWords[1]];
 					}
 
 					if((strDevName != null) && (strDevName != ""))
@@ -850,23 +850,23 @@ namespace ComSystem.Drivers.SAIA_ETH
 						// Index 4 is "DB" in both name tables.
 						if(strDevName == DevNames[4])
 						{
-							this.EditDBNum.Text = ausTemp[3].ToString(DEFAULT_WORD_STR);
+							this.EditDBNum.Text = ausWords[3].ToString(DEFAULT_WORD_STR);
 						}
 
 						if(bBit && ((strDevName == "DB") || (strDevName == "RDX")))
 						{
-							this.EditAddress.Text = ausTemp[2].ToString(DEFAULT_WORD_STR);
-							this.EditAddress.Text += "." + (ausTemp[0]&0x3f).ToString("00");
+							this.EditAddress.Text = ausWords[2].ToString(DEFAULT_WORD_STR);
+							this.EditAddress.Text += "." + (ausWords[0]&0x3f).ToString("00");
 						}
 						else if((strDevName == "I")||(strDevName == "O")||(strDevName == "F"))
 						{
 							// I, O and F show a single flat number equal to word*16 + bit. For
 							// example, word 3 with bit 5 gives 53, shown as "00053".
-							this.EditAddress.Text = ((ausTemp[2]*16)+(ausTemp[0]&0x3f)).ToString(DEFAULT_WORD_STR);
+							this.EditAddress.Text = ((ausWords[2]*16)+(ausWords[0]&0x3f)).ToString(DEFAULT_WORD_STR);
 						}
 						else
 						{
-							this.EditAddress.Text = ausTemp[2].ToString(DEFAULT_WORD_STR);
+							this.EditAddress.Text = ausWords[2].ToString(DEFAULT_WORD_STR);
 						}
 
 						return 0;
@@ -874,21 +874,21 @@ namespace ComSystem.Drivers.SAIA_ETH
 				}
 
 				// The default-address kind is 0 for system, 1 for bit and 2 for word groups.
-				byte by = 0;
+				byte byKind = 0;
 				if(Group == "guidsystemdevice")
 				{
-					by = 0;
+					byKind = 0;
 				}
 				else if(Group == "guibitdevice")
 				{
-					by = 1;
+					byKind = 1;
 				}
 				else
 				{
-					by = 2;
+					byKind = 2;
 				}
 
-				if((this.m_api.GetDefaultAddress(usModel, by, out pabyDev) == 0) && (this.m_api.DeviceItemToString(usModel, pabyDev, out strAddress, bBit) == 0))
+				if((this.m_api.GetDefaultAddress(usModel, byKind, out pabyDev) == 0) && (this.m_api.DeviceItemToString(usModel, pabyDev, out strAddress, bBit) == 0))
 				{
 					this.m_api["dev,address"] = strAddress;
 					// After a valid default is stored, the load is run again so the fields are

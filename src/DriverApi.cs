@@ -116,22 +116,22 @@ namespace EditDriver
 				return ERROR;
 			}
 
-			ushort[] ausTemp = new ushort[4];
-			for(int i=0; i<ausTemp.Length; i++)
+			ushort[] ausWords = new ushort[4];
+			for(int i=0; i<ausWords.Length; i++)
 			{
-				ausTemp[i] = (ushort)(pabyDev[i*2] | (pabyDev[i*2+1] << 8));
+				ausWords[i] = (ushort)(pabyDev[i*2] | (pabyDev[i*2+1] << 8));
 			}
-			int iIndex = Array.IndexOf(DevCodes, ausTemp[1]);
+			int iIndex = Array.IndexOf(DevCodes, ausWords[1]);
 			if(iIndex < 0)
 			{
 				return ERROR;
 			}
 
-			int iBit = ausTemp[0] & 0x3f;
-			string strNumber = ausTemp[2].ToString("00000");
+			int iBit = ausWords[0] & 0x3f;
+			string strNumber = ausWords[2].ToString("00000");
 			if(iIndex < FLAT_COUNT)
 			{
-				strNumber = ((ausTemp[2]*16)+iBit).ToString("00000");
+				strNumber = ((ausWords[2]*16)+iBit).ToString("00000");
 			}
 			else if(HasBitNumber(iIndex, bBit))
 			{
@@ -140,7 +140,7 @@ namespace EditDriver
 
 			if(iIndex == DB_INDEX)
 			{
-				strNumber = ausTemp[3].ToString("00000") + (bBit ? ".X" : ".W") + strNumber;
+				strNumber = ausWords[3].ToString("00000") + (bBit ? ".X" : ".W") + strNumber;
 			}
 			strAddress = (bBit ? DevNamesBit : DevNamesWord)[iIndex] + strNumber;
 			return 0;
