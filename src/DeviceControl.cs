@@ -666,7 +666,7 @@ namespace ComSystem.Drivers.SAIA_ETH
 			// find the target.
 			int start = this.EditTextBox.SelectionStart;
 			int count = this.EditTextBox.SelectionLength;
-			string strInput = this.EditTextBox.Text.ToString();
+			string strInput = this.EditTextBox.Text;
 			
 			// With the caret at the start and nothing selected there is nothing to delete.
 			if((count == 0)&&(start == 0))
@@ -700,7 +700,7 @@ namespace ComSystem.Drivers.SAIA_ETH
 		{
 			int start = this.EditTextBox.SelectionStart;
 			int count = this.EditTextBox.SelectionLength;
-			string strInput = this.EditTextBox.Text.ToString();
+			string strInput = this.EditTextBox.Text;
 
 			// Any selected text is replaced by the inserted text.
 			if(count > 0)
