@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ComSystem.Drivers.SAIA_ETH.Tests
 {
-	/// <summary> The address editor's jobs, with DeviceControl joined as a host joins it. </summary>
+	/// <summary> The address editor as a host uses it: load, keypad, device type and ENT. </summary>
 	public class DeviceControlTests
 	{
 		private readonly DriverApi m_api = new DriverApi();
